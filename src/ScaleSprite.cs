@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class ScaleSprite 
+{
+	public static void Scale(GameObject obj,float widthRatio)
+	{
+		SpriteRenderer sr = obj.GetComponent<SpriteRenderer> ();
+		float worldScreenHeight = Camera.main.orthographicSize * 2;
+		float worldScreenWidth = worldScreenHeight / Screen.height * Screen.width;
+		
+		float moveballDist = worldScreenWidth * widthRatio;
+
+		obj.transform.localScale = new Vector3 (
+			moveballDist / sr.sprite.bounds.size.x,
+			moveballDist / sr.sprite.bounds.size.x,
+			1);
+	}
+
+}

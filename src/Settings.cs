@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+using System;
+using System.Collections.Generic;
+using Unity.Lang;
+
+/// <summary>
+/// The settings file holds a key/value map.
+/// </summary>
+[System.Serializable]
+public class Settings
+{
+	public Dictionary <string, System.Object> Pairs;
+	public Settings(){
+		Pairs = new Dictionary<string, object>();
+	}
+};
