@@ -31,7 +31,7 @@ public class DrawLineUtl
     {
     }
 
-    public DrawLineBase drawlineDirect(float startx, float starty, float endx, float endy, Material mat, PhysicsMaterial2D physMat,bool isBreakable, int health = 4)
+    public DrawLineBase drawlineDirect(float startx, float starty, float endx, float endy, Material mat, PhysicsMaterial2D physMat,bool isBreakable = false, int health = 4)
     {
         // Start and end are screen fractions from 0 to 1. The returned line stays collapsed at its
         // start until DrawL is called.

@@ -16,7 +16,7 @@ public class GameManager : MonoBehaviour {
         syraniaLib.SDebug.GetInstance().Write("Resolution:"+ Screen.width.ToString() + " x "+Screen.height.ToString());
         // Puzzle levels are built from nextLevelId. Any other level type plays the Level object
         // held in nextLevel.
-        if(PlayData.GetInstance().nextLevelType == LevelType.Puzzle)
+        if(PlayData.GetInstance().nextLevelType == PlayData.LevelType.Legacy)
             CurrentScene = CreateScene(PlayData.GetInstance().nextLevelId);
         else
             CurrentScene = new PlayChallenge(Mat, physMat, this.SceneChange, PlayData.GetInstance().nextLevel);
@@ -45,7 +45,7 @@ public class GameManager : MonoBehaviour {
             //no more levels
             case -1:
 
-                if (PlayData.GetInstance().nextLevelType == LevelType.Puzzle)
+                if (PlayData.GetInstance().nextLevelType == PlayData.LevelType.Legacy)
                 {
                     Application.LoadLevel("LevelSelect");
                 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Unity.Lang;
 using syraniaLib;
 using UnityEngine.UI;
 

@@ -14,13 +14,13 @@ public class LoadPlayLevel : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The label text is the 1-based level number, so level 3 reads Scores[2]. A level can be
-	/// played only when its score is not none.
+	/// The label text is the 1-based level number, so level 3 reads Scores[2]. A locked level
+	/// cannot be played.
 	/// </summary>
 	public void HandleIconClick()
 	{
 		int level = int.Parse(this.GetComponent<Text>().text);
-		if (SaveFile.GetInstance().SaveObj.Scores[level - 1] != LevelScore.none) {
+		if (SaveFile.GetInstance().SaveObj.Scores[level - 1] != LevelScore.locked) {
 			PlayData.GetInstance().nextLevelType = PlayData.LevelType.Legacy;
 			PlayData.GetInstance().nextLevelId = level;
 			Audio.GetInstance().PlaySFX(Audio.SFX.LevelSelect);

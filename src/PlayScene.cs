@@ -128,7 +128,7 @@ public abstract class PlayScene : SceneIF
         {
             Camera.main.gameObject.GetComponent<HUD>().IsReset = false;
             // Reset replays the same SceneID for default levels. Other level types go to scene 0.
-            if (PlayData.GetInstance().nextLevelType == LevelType.Level_Default)
+            if (PlayData.GetInstance().nextLevelType == PlayData.LevelType.Legacy)
                 nextScene = SceneID;
             else
                 nextScene = 0;
@@ -282,10 +282,10 @@ public abstract class PlayScene : SceneIF
     /// </summary>
     protected virtual void EndScene()
     {
-        if (PlayData.GetInstance().nextLevelType == LevelType.Level_Default)
+        if (PlayData.GetInstance().nextLevelType == PlayData.LevelType.Legacy)
         {
             if ((SceneID < SaveFile.GetInstance().SaveObj.Scores.Count) && (GetScore() > LevelScore.none)
-                && (SaveFile.GetInstance().SaveObj.Scores[SceneID] == LevelScore.Locked))
+                && (SaveFile.GetInstance().SaveObj.Scores[SceneID] == LevelScore.locked))
             {
                 SaveFile.GetInstance().SaveObj.Scores[SceneID] = LevelScore.none;
             }

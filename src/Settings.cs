@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using System;
 using System.Collections.Generic;
-using Unity.Lang;
 
 /// <summary>
 /// The settings file holds a key/value map.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Unity.Lang;
 using UnityEngine.UI;
 
 /// <summary>

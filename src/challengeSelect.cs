@@ -150,7 +150,7 @@ public class challengeSelect : MonoBehaviour {
 		// The chosen level is stored in PlayData before the scene change so that ChallengeDisplay
 		// can read it.
 		PlayData.GetInstance().nextLevelType=PlayData.LevelType.Serialized;
-		PlayData.GetInstance().nextLevel=levels[i];
+		PlayData.GetInstance().nextLevel=levels[m_currentPage*12+i];
 		Application.LoadLevel("ChallengeDisplay");
 	}
 	//---------------------------------------------------------------
