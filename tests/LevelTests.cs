@@ -100,6 +100,22 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
+	public void EveryBuiltInLevelBuildsAndTheLastOneStoresItsWin()
+	{
+		Boot();
+		for (int id = 1; id <= 60; id++)
+		{
+			PlayData.GetInstance().nextLevelId = id;
+			Load("S1");
+			Assert.NotNull(Obj("ball"));
+			Assert.Contains("target edges 4", Host.Describe());
+		}
+		Win(1);
+		Assert.Equal(LevelScore.Three, SavedOnDisk().Scores[59]);
+		Assert.Equal("LEVEL 60", TextOf("Canvas/Level"));
+	}
+
+	[Fact]
 	public void BallLeavingTheScreenLoses()
 	{
 		PlayLevel1();
