@@ -115,6 +115,24 @@ public class EditorTests : GameTest
 	}
 
 	[Fact]
+	public void SubMenusOpenOnTheirIconAndCloseOnAChoice()
+	{
+		Boot();
+		Load("Editor");
+		Assert.False(Shown("Canvas/7"));
+		Do("call HandleGUIButton -2");
+		Assert.True(Shown("Canvas/7"));
+		Assert.False(Shown("Canvas/11"));
+		Do("call HandleGUIButton 8");
+		Assert.False(Shown("Canvas/7"));
+		Assert.Equal("yellowline", SpriteOf("Canvas/-2"));
+		Do("call HandleGUIButton -3");
+		Assert.True(Shown("Canvas/12"));
+		Do("call HandleGUIButton 0");
+		Assert.False(Shown("Canvas/12"));
+	}
+
+	[Fact]
 	public void SavingNeedsANameAnAuthorAndAPositiveLimit()
 	{
 		OpenEditorWithBallAndTarget();

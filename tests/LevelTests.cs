@@ -135,11 +135,14 @@ public class LevelTests : GameTest
 	public void OnlyStrokesBelowTheTopLineDrawAndHudResetsOrLeaves()
 	{
 		PlayLevel1();
+		Assert.Equal(0, Time.timeScale);
+		WaitFor(() => Time.timeScale == 1, 2);
 		Do("stroke 0.3 0.95 0.7 0.5");
 		Do("stroke 0.3 0.5 0.3 0.5");
 		Assert.Equal("0", TextOf("Canvas/LinesCount"));
 		Do("touch 0.3 0.5 0.6 0.4");
 		Assert.Equal("1", TextOf("Canvas/LinesCount"));
+		Assert.Equal(4, PlayerLoop.Objects.Last(o => o.name == "lineDir").GetComponent<LineColl>().Health);
 		Do("call HandleReset");
 		Assert.Equal("0", TextOf("Canvas/LinesCount"));
 		Assert.Equal("S1", Scene);
