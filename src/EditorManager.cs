@@ -34,6 +34,8 @@ public class EditorManager : MonoBehaviour {
     IconSubMenu TargetsSubMenu;
     bool turnOffDelete = false;
     private string fileName;
+    // Timers are kept in fields: an unreferenced timer can be collected before it fires.
+    System.Threading.Timer timer;
 
     void Start () {
         Init();
@@ -147,7 +149,7 @@ public class EditorManager : MonoBehaviour {
                     SwitchOn(obj);
                     // One-shot timer that fires once after 500 ms (period 0). Its callback runs
                     // off the main thread, so it only sets turnOffDelete.
-                    System.Threading.Timer timer = new System.Threading.Timer(new System.Threading.TimerCallback(deleteButtonTimer), null, 500, 0);
+                    timer = new System.Threading.Timer(new System.Threading.TimerCallback(deleteButtonTimer), null, 500, 0);
                 break;
 
                 /*handle switching into drawing mode*/

@@ -22,6 +22,8 @@ public class LangSelect : MonoBehaviour {
 	System.Collections.Generic.List<Sprite> langs;
 	int index;
 	bool resetArrows;
+	// Timers are kept in fields: an unreferenced timer can be collected before it fires.
+	System.Threading.Timer time;
 
 	/// <summary>
 	/// Loads or creates the save and settings files and starts the singleton services before any
@@ -90,7 +92,7 @@ public class LangSelect : MonoBehaviour {
 	{
 		GameObject.Find ("Right").GetComponent<Image>().sprite = NextPage;
 		// Shows the pressed arrow sprite for 250 ms; the callback then asks Update to restore it.
-		System.Threading.Timer time = new System.Threading.Timer(timerCallback, null, 250, 0);
+		time = new System.Threading.Timer(timerCallback, null, 250, 0);
 		// Wraps around, so after the last flag (index 4) comes index 0.
 		if (index < langs.Count-1) {
 			index++;
@@ -103,7 +105,7 @@ public class LangSelect : MonoBehaviour {
 	public void Prev()
 	{
 		GameObject.Find ("Left").GetComponent<Image>().sprite = PrevPage;
-		System.Threading.Timer time = new System.Threading.Timer(timerCallback, null, 250, 0);
+		time = new System.Threading.Timer(timerCallback, null, 250, 0);
 		if (index > 0) {
 			index--;
 		} else {

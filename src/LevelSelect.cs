@@ -20,6 +20,8 @@ public class levelSelect : MonoBehaviour {
 	
 	private int m_currentPage;
 	private bool resetArrows;
+	// Timers are kept in fields: an unreferenced timer can be collected before it fires.
+	private Timer myTimer;
 
 	void Start () 
 	{
@@ -74,7 +76,7 @@ public class levelSelect : MonoBehaviour {
 		{
 			Audio.GetInstance().PlaySFX(Audio.SFX.Button);
 			GameObject.Find("left").GetComponent<UnityEngine.UI.Image>().sprite=PrevPage;
-			Timer myTimer=new Timer(timerCallback,null,250,0);
+			myTimer=new Timer(timerCallback,null,250,0);
 			m_currentPage--;
 			UpdatePage();
 		}
@@ -87,7 +89,7 @@ public class levelSelect : MonoBehaviour {
 		{
 			Audio.GetInstance().PlaySFX(Audio.SFX.Button);
 			GameObject.Find("right").GetComponent<UnityEngine.UI.Image>().sprite=NextPage;
-			Timer myTimer=new Timer(timerCallback,null,250,0);
+			myTimer=new Timer(timerCallback,null,250,0);
 			m_currentPage++;
 			UpdatePage();
 		}

@@ -28,6 +28,8 @@ public abstract class PlayScene : SceneIF
     protected DrawDescr targetDescr;
     protected int lineHealth = 4;
     protected GameObject ball = null;
+    // Timers are kept in fields: an unreferenced timer can be collected before it fires.
+    private Timer HitEffectTimer, Delay;
 
     public abstract override void Run(object obj = null);
 
@@ -371,7 +373,7 @@ public abstract class PlayScene : SceneIF
         
         splash.GetComponent<ParticleSystem>().Play();
 
-        Timer HitEffectTimer = new Timer(HitEffecttimerCallback, null, 2000, 0);
+        HitEffectTimer = new Timer(HitEffecttimerCallback, null, 2000, 0);
     }
 
     private void StartBombHitAnim()
@@ -387,7 +389,7 @@ public abstract class PlayScene : SceneIF
 
         splash.GetComponent<ParticleSystem>().Play();
 
-        Timer HitEffectTimer = new Timer(HitEffecttimerCallback, null, 2000, 0);
+        HitEffectTimer = new Timer(HitEffecttimerCallback, null, 2000, 0);
     }
 
     public override void SceneHandler()
@@ -480,7 +482,7 @@ public abstract class PlayScene : SceneIF
     {
         DrawLines(lines);
         Time.timeScale = 0;
-        Timer Delay = new Timer(timerCallback, null, 1000, 0);
+        Delay = new Timer(timerCallback, null, 1000, 0);
     }
 
     protected void timerCallback(System.Object state)

@@ -5,12 +5,14 @@ using UnityEngine;
 /// </summary>
 public class Priterex : MonoBehaviour {
 	bool timeup;
+	// Timers are kept in fields: an unreferenced timer can be collected before it fires.
+	System.Threading.Timer time;
 	// Use this for initialization
 	void Start () {
 		// Keeps the screen from dimming while the game runs.
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		timeup = false;
-		System.Threading.Timer time = new System.Threading.Timer(timerCallback, null, 2000, 0);
+		time = new System.Threading.Timer(timerCallback, null, 2000, 0);
 	}
 	
 	// Update is called once per frame

@@ -11,12 +11,14 @@ public class Tutorial : MonoBehaviour {
 	public int Time;
 
 	bool hide;
+	// Timers are kept in fields: an unreferenced timer can be collected before it fires.
+	System.Threading.Timer time;
 	// Use this for initialization
 	void Start () {
 		if (SettingsFile.GetInstance().GetValue<bool>(Key)) {
 			this.gameObject.SetActive(false);
 		} else {
-			System.Threading.Timer time = new System.Threading.Timer(timerCallback, null, Time, 0);
+			time = new System.Threading.Timer(timerCallback, null, Time, 0);
 			// The key is stored as soon as the hint is shown, so the hint never appears again even
 			// if it is closed early.
 			SettingsFile.GetInstance().settings.Pairs[Key] = true;

@@ -32,6 +32,8 @@ public class challengeSelect : MonoBehaviour {
 	/// from the main thread.
 	/// </summary>
 	private bool resetArrows;
+	// Timers are kept in fields: an unreferenced timer can be collected before it fires.
+	private Timer myTimer;
 
 	List<Level>levels;
 	string fileName="";
@@ -101,7 +103,7 @@ public class challengeSelect : MonoBehaviour {
 			GameObject.Find("left").GetComponent<UnityEngine.UI.Image>().sprite=PrevPage;
 			// After 250 ms the callback sets resetArrows, and Update then puts back the normal
 			// arrow sprite.
-			Timer myTimer=new Timer(timerCallback,null,250,0);
+			myTimer=new Timer(timerCallback,null,250,0);
 			m_currentPage--;
 			UpdatePage();
 		}
@@ -115,7 +117,7 @@ public class challengeSelect : MonoBehaviour {
 		{
 			Audio.GetInstance().PlaySFX(Audio.SFX.Button);
 			GameObject.Find("right").GetComponent<UnityEngine.UI.Image>().sprite=NextPage;
-			Timer myTimer=new Timer(timerCallback,null,250,0);
+			myTimer=new Timer(timerCallback,null,250,0);
 			m_currentPage++;
 			UpdatePage();
 		}

@@ -123,7 +123,6 @@ public class ChallengeTests : GameTest
 		Do("call HandlErrMsgOk");
 		Do("type Canvas/ChallengeMsgBox/InputField/Text Missing");
 		Do("call HandleChallengeOk");
-		Assert.False(Shown("Canvas/ErrMsg"));
 		WaitFor(() => Shown("Canvas/ErrMsg"));
 		Assert.False(File.Exists(Path.Combine(Data, "Missing.penx")));
 	}

@@ -52,12 +52,20 @@ public abstract class GameTest : IDisposable
 	protected static string SpriteOf(string path) { return Obj(path).GetComponent<Image>().sprite.name; }
 	protected static bool Shown(string path) { return Obj(path).activeInHierarchy; }
 
-	/// <summary>Runs frames until the condition holds (a web request, a timer), at most a few seconds.</summary>
+	/// <summary>
+	/// Runs frames until the condition holds (a web request, a timer), at most a few seconds, with
+	/// garbage collections on the way; then two frames more, so a new scene's scripts have started.
+	/// </summary>
 	protected static void WaitFor(Func<bool> done, double seconds = 5)
 	{
 		DateTime end = DateTime.Now.AddSeconds(seconds);
-		while (!done() && DateTime.Now < end) Host.Wait(0.05);
+		while (!done() && DateTime.Now < end)
+		{
+			GC.Collect();
+			Host.Wait(0.05);
+		}
 		Assert.True(done(), "timed out");
+		Host.Frames(2);
 	}
 
 	/// <summary>The save file as written on disk.</summary>

@@ -44,6 +44,7 @@ public static class Host
 		Input.SetMouse(false, Vector3.zero);
 		Input.SetTouches();
 		Quitting = false;
+		PlayerLoop.QuitRequested = false;
 		PlayerLoop.SceneBuilder = Scenes.Build;
 	}
 

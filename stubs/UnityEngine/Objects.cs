@@ -217,7 +217,7 @@ namespace UnityEngine
 		/// <summary>Builds the named scene's objects; set by the host.</summary>
 		public static Action<string> SceneBuilder;
 		public static string CurrentScene { get; private set; }
-		public static bool QuitRequested { get; internal set; }
+		public static bool QuitRequested { get; set; }
 		public static IReadOnlyList<GameObject> Objects { get { return objects; } }
 
 		/// <summary>Drops every object not kept by DontDestroyOnLoad and builds the named scene.</summary>
