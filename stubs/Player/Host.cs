@@ -16,8 +16,6 @@ using Object = UnityEngine.Object;
 
 public static class Host
 {
-	public const float FrameTime = 1 / 60f;
-
 	/// <summary>Set by the "quit" command.</summary>
 	public static bool Quitting { get; private set; }
 
@@ -53,7 +51,7 @@ public static class Host
 	public static void Frames(int n)
 	{
 		for (int i = 0; i < n; i++)
-			PlayerLoop.RunFrame(FrameTime);
+			PlayerLoop.RunFrame();
 	}
 
 	/// <summary>Runs frames for that many seconds of real time, since the game's timers count real time.</summary>
@@ -62,7 +60,7 @@ public static class Host
 		Stopwatch clock = Stopwatch.StartNew();
 		do
 		{
-			PlayerLoop.RunFrame(FrameTime);
+			PlayerLoop.RunFrame();
 			Thread.Sleep(15);
 		} while (clock.Elapsed.TotalSeconds < seconds);
 	}

@@ -46,14 +46,11 @@ namespace UnityEngine
 		public bool useWorldSpace { get; set; } = true;
 		public Color startColor { get; private set; } = Color.white;
 		public Color endColor { get; private set; } = Color.white;
-		public float startWidth { get; private set; }
-		public int positionCount { get { return positions.Length; } }
 
 		public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
-		public void SetWidth(float start, float end) { startWidth = start; }
+		public void SetWidth(float start, float end) { }
 		public void SetVertexCount(int count) { Array.Resize(ref positions, count); }
 		public void SetPosition(int index, Vector3 position) { positions[index] = position; }
-		public Vector3 GetPosition(int index) { return positions[index]; }
 	}
 
 	public class SpriteRenderer : Component
@@ -74,7 +71,6 @@ namespace UnityEngine
 		public bool mute { get; set; }
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; Debug.Log("Audio: plays " + clip + (mute ? " (muted)" : "")); }
-		public void Stop() { isPlaying = false; }
 		public void PlayOneShot(AudioClip sound) { if (!mute) Debug.Log("Audio: " + sound); }
 	}
 

@@ -146,10 +146,8 @@ namespace UnityEngine
 			get { return m_parent; }
 			set { m_parent?.children.Remove(this); m_parent = value; value?.children.Add(this); }
 		}
-		public void SetParent(Transform p) { parent = p; }
 		public Transform root { get { return m_parent == null ? this : m_parent.root; } }
 		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
 		public IEnumerator GetEnumerator() { return children.GetEnumerator(); }
 
 		/// <summary>Children by name or path, inactive ones too.</summary>
@@ -230,10 +228,8 @@ namespace UnityEngine
 			SceneBuilder(name);
 		}
 
-		public static void RunFrame(float deltaTime)
+		public static void RunFrame()
 		{
-			Time.deltaTime = deltaTime * Time.timeScale;
-			Time.time += Time.deltaTime;
 			List<MonoBehaviour> scripts = objects.Where(o => o.activeInHierarchy)
 				.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 			foreach (MonoBehaviour b in scripts.Where(s => !s.started))

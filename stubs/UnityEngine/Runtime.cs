@@ -38,16 +38,13 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float timeScale { get; set; } = 1f;
-		public static float deltaTime { get; internal set; }
-		public static float time { get; internal set; }
 	}
 
-	public enum KeyCode { None, Escape, Return, Space }
+	public enum KeyCode { None, Escape }
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
 		public TouchPhase phase;
 	}
