@@ -2,10 +2,46 @@
 using System;
 using System.IO;
 
-public class FacebookHandler
+public class SocialHandler
+{
+	private string m_network;
+	private bool m_loggedIn;
+
+	protected SocialHandler(string network)
+	{
+		m_network = network;
+	}
+
+	public void login()
+	{
+		m_loggedIn = true;
+		Console.WriteLine(m_network + ": logged in");
+	}
+
+	protected void Post(string text)
+	{
+		Console.WriteLine(m_network + " post: " + text);
+	}
+
+	/// <summary>
+	/// Succeeds only when logged in and the image file exists.
+	/// </summary>
+	protected void Post(string text, string imagePath, Action<bool> callback)
+	{
+		bool ok = m_loggedIn && File.Exists(imagePath);
+		Console.WriteLine(m_network + " post: " + text + " [" + imagePath + "] " + (ok ? "sent" : "failed"));
+		if(callback != null)
+			callback(ok);
+	}
+}
+
+public class FacebookHandler : SocialHandler
 {
 	private static FacebookHandler m_instance;
-	private bool m_loggedIn;
+
+	private FacebookHandler() : base("Facebook")
+	{
+	}
 
 	public static FacebookHandler GetInstance()
 	{
@@ -16,33 +52,24 @@ public class FacebookHandler
 		return m_instance;
 	}
 
-	public void login()
-	{
-		m_loggedIn = true;
-		Console.WriteLine("Facebook: logged in");
-	}
-
 	public void FacebookPost(string text)
 	{
-		Console.WriteLine("Facebook post: " + text);
+		Post(text);
 	}
 
-	/// <summary>
-	/// Succeeds only when logged in and the image file exists.
-	/// </summary>
 	public void FacebookPostImage(string text, string imagePath, Action<bool> callback)
 	{
-		bool ok = m_loggedIn && File.Exists(imagePath);
-		Console.WriteLine("Facebook post: " + text + " [" + imagePath + "] " + (ok ? "sent" : "failed"));
-		if(callback != null)
-			callback(ok);
+		Post(text, imagePath, callback);
 	}
 }
 
-public class TwitterHandler
+public class TwitterHandler : SocialHandler
 {
 	private static TwitterHandler m_instance;
-	private bool m_loggedIn;
+
+	private TwitterHandler() : base("Twitter")
+	{
+	}
 
 	public static TwitterHandler GetInstance()
 	{
@@ -53,25 +80,13 @@ public class TwitterHandler
 		return m_instance;
 	}
 
-	public void login()
-	{
-		m_loggedIn = true;
-		Console.WriteLine("Twitter: logged in");
-	}
-
 	public void TwitterShare(string text)
 	{
-		Console.WriteLine("Twitter post: " + text);
+		Post(text);
 	}
 
-	/// <summary>
-	/// Succeeds only when logged in and the image file exists.
-	/// </summary>
 	public void PostImage(string text, string imagePath, Action<bool> callback)
 	{
-		bool ok = m_loggedIn && File.Exists(imagePath);
-		Console.WriteLine("Twitter post: " + text + " [" + imagePath + "] " + (ok ? "sent" : "failed"));
-		if(callback != null)
-			callback(ok);
+		Post(text, imagePath, callback);
 	}
 }
