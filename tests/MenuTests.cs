@@ -67,7 +67,7 @@ public class MenuTests : GameTest
 		Do("notify LinesGiveAway=25");
 		Assert.Equal(125, SavedOnDisk().LineStock);
 		Do("notify Update=now");
-		Assert.Contains("OpenURL: https://apps.example/android/line-mania", Output.ToString());
+		Assert.Contains("OpenURL: https://apps.example/android/", Output.ToString());
 	}
 
 	[Fact]

@@ -35,7 +35,7 @@ public static class GameServer
 		builder.WebHost.UseKestrel(k => k.Listen(IPAddress.Loopback, new Uri(url).Port));
 		WebApplication app = builder.Build();
 
-		app.MapGet("/LineMania/gettime.php", () =>
+		app.MapGet("/{game}/gettime.php", () =>
 		{
 			DateTime now = DateTime.Now;
 			string[] lines = { "time", now.Year.ToString(), now.Month.ToString(), now.Day.ToString(),
@@ -43,7 +43,7 @@ public static class GameServer
 			return Results.Text(string.Join("\n", lines) + "\n", "text/plain");
 		});
 
-		app.MapGet("/LineMania/Levels/{name}", (string name) =>
+		app.MapGet("/{game}/Levels/{name}", (string name) =>
 		{
 			string path = Path.GetFullPath(Path.Combine(folder, name));
 			if (Path.GetDirectoryName(path) != folder || !File.Exists(path))
@@ -51,7 +51,7 @@ public static class GameServer
 			return Results.Bytes(File.ReadAllBytes(path), "application/octet-stream");
 		});
 
-		app.MapPost("/LineMania/unityupload.pl", async (HttpRequest request) =>
+		app.MapPost("/{game}/unityupload.pl", async (HttpRequest request) =>
 		{
 			if (!request.HasFormContentType)
 				return Results.Text("multipart form expected", "text/plain", null, 400);
