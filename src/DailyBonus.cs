@@ -29,7 +29,8 @@ public class DailyBonus : MonoBehaviour
 
 		yield return www;
 
-		PorcessDate (www.text);
+		if (string.IsNullOrEmpty (www.error))
+			PorcessDate (www.text);
 	}
 
 	/// <summary>

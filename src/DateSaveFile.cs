@@ -74,10 +74,8 @@ public class DateSaveFile
 	private DateSaveObject ReadObj()
 	{
 		BinaryFormatter bFormatter = new BinaryFormatter();
-		FileStream fs = File.OpenRead(fileName);
-		DateSaveObject obj = (DateSaveObject)bFormatter.Deserialize(fs);
-		fs.Close();
-		return obj;
+		using (FileStream fs = File.OpenRead(fileName))
+			return (DateSaveObject)bFormatter.Deserialize(fs);
 	}
 	
 	

@@ -60,6 +60,7 @@ public class EditorManager : MonoBehaviour {
         if (!string.IsNullOrEmpty(w.error))
         {
             syraniaLib.SDebug.GetInstance().Write(w.error);
+            MsgBox.Show("ErrMsg");
         }
         else
         {
@@ -410,7 +411,7 @@ public class EditorManager : MonoBehaviour {
             DesignerMode.myLevel.LevelAuthor = author;
 
             //save
-            fileName = name.Replace(" ", string.Empty) + System.DateTime.UtcNow.Year.ToString("X") + System.DateTime.UtcNow.Month.ToString("X") + System.DateTime.UtcNow.Day.ToString("X") + System.DateTime.UtcNow.Hour.ToString("X") + System.DateTime.UtcNow.Minute.ToString("X") + System.DateTime.UtcNow.Second.ToString("X") + ".penx";
+            fileName = string.Concat(name.Replace(" ", string.Empty).Split(Path.GetInvalidFileNameChars())) + System.DateTime.UtcNow.Year.ToString("X") + System.DateTime.UtcNow.Month.ToString("X") + System.DateTime.UtcNow.Day.ToString("X") + System.DateTime.UtcNow.Hour.ToString("X") + System.DateTime.UtcNow.Minute.ToString("X") + System.DateTime.UtcNow.Second.ToString("X") + ".penx";
             DesignerMode.myLevel.FileName = fileName;
             // The file is saved before the upload starts, because FileUpload reads it back from
             // disk.

@@ -17,9 +17,8 @@ public class LevelFile
 		if(File.Exists(fileName))
 		{
 			BinaryFormatter bFormatter = new BinaryFormatter();
-			FileStream fs = File.OpenRead(fileName);
-			obj = (Level)bFormatter.Deserialize(fs);
-			fs.Close();
+			using (FileStream fs = File.OpenRead(fileName))
+				obj = (Level)bFormatter.Deserialize(fs);
 		}
 		return obj;
 	}

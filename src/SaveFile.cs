@@ -95,10 +95,8 @@ public class SaveFile
 	private SaveObject ReadObj()
 	{
 		BinaryFormatter bFormatter = new BinaryFormatter();
-		FileStream fs = File.OpenRead(fileName);
-		SaveObject obj = (SaveObject)bFormatter.Deserialize(fs);
-		fs.Close();
-		return obj;
+		using (FileStream fs = File.OpenRead(fileName))
+			return (SaveObject)bFormatter.Deserialize(fs);
 	}
 
 

@@ -99,10 +99,8 @@ public class SettingsFile
 	private Settings ReadObj()
 	{
 		BinaryFormatter bFormatter = new BinaryFormatter();
-		FileStream fs = File.OpenRead(fileName);
-		Settings obj = (Settings)bFormatter.Deserialize(fs);
-		fs.Close();
-		return obj;
+		using (FileStream fs = File.OpenRead(fileName))
+			return (Settings)bFormatter.Deserialize(fs);
 	}
 	
 	

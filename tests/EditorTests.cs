@@ -143,6 +143,13 @@ public class EditorTests : GameTest
 		Assert.True(Shown("Canvas/FileNameMsgBox"));
 		Assert.Empty(Directory.GetFiles(Data, "*.penx"));
 
+		Camera.main.GetComponent<EditorManager>().URLScript = "http://priterex.example/game/missing.pl";
+		FillSaveBox("Lv", "Ann", "2");
+		WaitFor(() => Shown("Canvas/ErrMsg"));
+		Do("call HandleErrMsgOk");
+		Place(0, "0.3 0.5");
+		Assert.Contains(DrawObjects.Bomb, Placed);
+
 		Boot();
 		Load("Editor");
 		Do("call HandleBackButton");

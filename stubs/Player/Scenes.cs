@@ -115,7 +115,7 @@ public static class Scenes
 			Img("Facebook", "facebook0");
 			Img("Twitter", "twitter0");
 			Box("MsgBox", "Choose a coloured line to play the level");
-			Box("ErrMsg", "Place a ball and a target first");
+			Box("ErrMsg", "Place a ball and a target first (or the upload failed)");
 			GameObject save = Box("SaveMsgBox", "Save the level?");
 			Img("No", "no", save);
 			GameObject file = Box("FileNameMsgBox", "Name your level");
