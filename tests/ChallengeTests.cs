@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 12 and 13, and the items of job 9: challenge levels from .penx files.</summary>
+/// <summary>Challenge levels from .penx files: listing, downloading and playing them, and the items acting on the ball.</summary>
 public class ChallengeTests : GameTest
 {
 	static DrawItem Item(DrawObjects type, float x, float y, float hl = 0.03f)

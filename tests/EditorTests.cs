@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 14: the level editor.</summary>
+/// <summary>The level editor.</summary>
 public class EditorTests : GameTest
 {
 	DrawObjects[] Placed { get { return DesignerMode.myLevel.DrawItemsList.Select(i => i.type).ToArray(); } }

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.Analytics;
 using Xunit;
 
-/// <summary>Jobs 8 to 11: level select, playing a built-in level, the score screen and sharing.</summary>
+/// <summary>Level select, playing a built-in level, the score screen and sharing.</summary>
 public class LevelTests : GameTest
 {
 	/// <summary>Opens built-in level 1 from the level select screen.</summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 7: splash, language, push notifications, main menu, daily bonus, texts, play menu.</summary>
+/// <summary>Splash, language, push notifications, main menu, daily bonus, texts, play menu.</summary>
 public class MenuTests : GameTest
 {
 	[Fact]

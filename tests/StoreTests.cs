@@ -1,6 +1,6 @@
 using Xunit;
 
-/// <summary>Jobs 15 and 16: the store and the competition screen.</summary>
+/// <summary>The store and the competition screen.</summary>
 public class StoreTests : GameTest
 {
 	[Fact]
