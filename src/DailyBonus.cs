@@ -30,14 +30,14 @@ public class DailyBonus : MonoBehaviour
 		yield return www;
 
 		if (string.IsNullOrEmpty (www.error))
-			PorcessDate (www.text);
+			ProcessDate (www.text);
 	}
 
 	/// <summary>
-	/// Porcesses the date.
+	/// Processes the date.
 	/// </summary>
 	/// <param name="date">Date.</param>
-	void PorcessDate(string date)
+	void ProcessDate(string date)
 	{
 		string [] dateLines = date.Split(new string[]{"\n"},System.StringSplitOptions.RemoveEmptyEntries);
 		string[] strdate = dateLines [7].Split (new string[]{"-"}, System.StringSplitOptions.RemoveEmptyEntries);

@@ -31,7 +31,7 @@ public class DateSaveFile
 	/// </summary>
 	public void CheckGameFile()
 	{
-		if(IsFileExits())
+		if(IsFileExists())
 		{
 			SaveObj = ReadObj();
 		}
@@ -79,7 +79,7 @@ public class DateSaveFile
 	}
 	
 	
-	private bool IsFileExits()
+	private bool IsFileExists()
 	{
 		return File.Exists(fileName);
 	}

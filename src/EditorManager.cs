@@ -15,7 +15,7 @@ public class EditorManager : MonoBehaviour {
     //GUI icons consts
     const int lowerIconNo = -5;
     /// <summary>
-    /// Icons are children of Canvas named by these numbers. ReserAllIcons visits every number from
+    /// Icons are children of Canvas named by these numbers. ResetAllIcons visits every number from
     /// -5 to 20, so an icon numbered outside this range is never reset.
     /// </summary>
     const int upperIconNo = 20;
@@ -93,7 +93,7 @@ public class EditorManager : MonoBehaviour {
         // any other value rebuilds the editor scene from scratch.
         CurrentScene = new DesignerMode(Mat, physMat, this.SceneChange);
         CurrentScene.Run();
-        ReserAllIcons();
+        ResetAllIcons();
         turnOffDelete = false;
     }
 
@@ -101,7 +101,7 @@ public class EditorManager : MonoBehaviour {
     {
         if(s == -20)
         {
-            ReserAllIcons();
+            ResetAllIcons();
         }
         else
         {
@@ -272,7 +272,7 @@ public class EditorManager : MonoBehaviour {
     }
 
     //revert all icons to regular
-    void ReserAllIcons()
+    void ResetAllIcons()
     {
         for (int i = lowerIconNo; i <= upperIconNo; i++)
         {
@@ -290,7 +290,7 @@ public class EditorManager : MonoBehaviour {
     //switch on icon
     void SwitchOn(int icon)
     {
-        ReserAllIcons();
+        ResetAllIcons();
         GameObject obj = GetIcon(icon);
         if (obj != null)
         {
@@ -303,7 +303,7 @@ public class EditorManager : MonoBehaviour {
     //switch off icon
     void SwitchOff(int icon)
     {
-        ReserAllIcons();
+        ResetAllIcons();
         GameObject obj = GetIcon(icon);
         if (obj != null)
         {
@@ -321,7 +321,7 @@ public class EditorManager : MonoBehaviour {
         {
             string sprite_on = obj.GetComponent<Image>().sprite.name;
 
-            ReserAllIcons();
+            ResetAllIcons();
 
             if (sprite_on[sprite_on.Length - 1] == '0') sprite_on = sprite_on.Remove(sprite_on.Length - 1);
             else sprite_on = sprite_on + "0";

@@ -42,13 +42,13 @@ public class LMGameSocial
 		}
 
 		if(StarsCount >= 1)
-			GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_COLLECT_1", AchievmentCallback);
+			GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_COLLECT_1", AchievementCallback);
 		if(StarsCount >= 5)
-			GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_COLLECT_5", AchievmentCallback);
+			GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_COLLECT_5", AchievementCallback);
 		if(StarsCount >= 10)
-			GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_COLLECT_10", AchievmentCallback);
+			GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_COLLECT_10", AchievementCallback);
 		if(StarsCount >= 50)
-			GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_COLLECT_50",AchievmentCallback);
+			GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_COLLECT_50",AchievementCallback);
 
 		GameSocial.GetInstance().PostScoreLeaderboard(StarsCount,"LEADERBOARD_ID_COLLECTED_LINES",ScoreCallback);
 	}
@@ -58,14 +58,14 @@ public class LMGameSocial
 	/// </summary>
 	public void UnlockPowerAchievement()
 	{
-		GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_NEW_ACTION", AchievmentCallback);
+		GameSocial.GetInstance().UnlockAchievement("ACHIEVEMENT_ID_NEW_ACTION", AchievementCallback);
 	}
 	
 	/// <summary>
 	/// Achievments the callback.
 	/// </summary>
 	/// <param name="res">Res.</param>
-	private void AchievmentCallback(bool res)
+	private void AchievementCallback(bool res)
 	{
 		if(res == true)
 		{

@@ -29,7 +29,7 @@ public class SaveFile
 	/// <param name="ScenesCount">Scenes count.</param>
 	public void CheckGameFile(int ScenesCount)
 	{
-		if(IsFileExits())
+		if(IsFileExists())
 		{
 			SaveObj = ReadObj();
 			if(SaveObj.Scores.Count < ScenesCount)
@@ -100,7 +100,7 @@ public class SaveFile
 	}
 
 
-	private bool IsFileExits()
+	private bool IsFileExists()
 	{
 		return File.Exists(fileName);
 	}

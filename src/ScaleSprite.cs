@@ -8,11 +8,11 @@ public class ScaleSprite
 		float worldScreenHeight = Camera.main.orthographicSize * 2;
 		float worldScreenWidth = worldScreenHeight / Screen.height * Screen.width;
 		
-		float moveballDist = worldScreenWidth * widthRatio;
+		float spriteWidth = worldScreenWidth * widthRatio;
 
 		obj.transform.localScale = new Vector3 (
-			moveballDist / sr.sprite.bounds.size.x,
-			moveballDist / sr.sprite.bounds.size.x,
+			spriteWidth / sr.sprite.bounds.size.x,
+			spriteWidth / sr.sprite.bounds.size.x,
 			1);
 	}
 

@@ -36,7 +36,7 @@ public class SettingsFile
 	/// </summary>
 	public void CheckGameFile()
 	{
-		if(IsFileExits())
+		if(IsFileExists())
 		{
 			settings = ReadObj();
 		}
@@ -104,7 +104,7 @@ public class SettingsFile
 	}
 	
 	
-	private bool IsFileExits()
+	private bool IsFileExists()
 	{
 		return File.Exists(fileName);
 	}
