@@ -150,7 +150,7 @@ public class EditorManager : MonoBehaviour {
                     SwitchOn(obj);
                     // One-shot timer that fires once after 500 ms (period 0). Its callback runs
                     // off the main thread, so it only sets turnOffDelete.
-                    timer = new System.Threading.Timer(new System.Threading.TimerCallback(deleteButtonTimer), null, 500, 0);
+                    timer = new System.Threading.Timer(deleteButtonTimer, null, 500, 0);
                 break;
 
                 /*handle switching into drawing mode*/

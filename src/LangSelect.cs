@@ -61,7 +61,7 @@ public class LangSelect : MonoBehaviour {
 	static void HandleNotification (string message, System.Collections.Generic.Dictionary<string, object> additionalData, bool isActive)
 	{
 		foreach (string key in additionalData.Keys) {
-			SDebug.GetInstance().Write("Key: " + key.ToString());
+			SDebug.GetInstance().Write("Key: " + key);
 			if(key == "LinesGiveAway"){
 				SDebug.GetInstance().Write("Value: " + additionalData[key].ToString());
 				int val = int.Parse(additionalData[key].ToString());

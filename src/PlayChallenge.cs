@@ -69,8 +69,7 @@ public class PlayChallenge : PlayScene
                 case DrawObjects.YellowLine:
                 case DrawObjects.OrangeLine:
                 case DrawObjects.RedLine:
-                    DrawLineDir l = (DrawLineDir)du.drawlineDirect(item.startX, item.startY, item.endX, item.endY, Mat, physMat, item.IsBreakable, item.Health);
-                    lines.Add(l);
+                    lines.Add(du.drawlineDirect(item.startX, item.startY, item.endX, item.endY, Mat, physMat, item.IsBreakable, item.Health));
                     break;
                 
                 

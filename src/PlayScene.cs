@@ -262,7 +262,7 @@ public abstract class PlayScene : SceneIF
 
     protected virtual void ClearScene()
     {
-       for(int i = 0; i < SceneItems.Count; i--, i++)
+       for(int i = 0; i < SceneItems.Count; )
         {
             DeleteItem(SceneItems[i]);
         }
@@ -409,7 +409,7 @@ public abstract class PlayScene : SceneIF
             {
                 if(it.GetIsHit())
                 {
-                    object ef = it.Effect();
+                    it.Effect();
 
                     if (it is Bomb)
                     {
